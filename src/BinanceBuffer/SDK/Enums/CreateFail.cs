@@ -1,0 +1,9 @@
+namespace Server.Syverex.BinanceBuffer.SDK.Enums;
+
+public enum CreateFail
+{
+    /// <summary>
+    /// Объект с данным названием уже существует
+    /// </summary>
+    Exists
+}

@@ -1,0 +1,9 @@
+namespace Server.Syverex.BinanceBuffer.SDK.Enums;
+
+public enum UpdateFail
+{
+    /// <summary>
+    /// Объект не найден
+    /// </summary>
+    Unknown
+}

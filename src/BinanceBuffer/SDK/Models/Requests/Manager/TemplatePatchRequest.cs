@@ -1,0 +1,44 @@
+using System;
+using Server.Syverex.BinanceBuffer.SDK.Enums;
+using System.ComponentModel.DataAnnotations;
+
+namespace Server.Syverex.BinanceBuffer.SDK.Models.Requests.Manager;
+
+public class TemplatePatchRequest {
+    /// <summary>
+    /// ID менеджера
+    /// </summary>
+    [Required]
+    public int ManagerId {get;set;}=default;
+
+    /// <summary>
+    /// ID объекта
+    /// </summary>
+    [Required]
+    public int Id {get;set;}=default;
+
+    /// <summary>
+    /// Имя
+    /// </summary>
+    public string? Name {get;set;}=default;
+
+    /// <summary>
+    /// Описание
+    /// </summary>
+    public string? Description {get;set;}=default;
+
+    /// <summary>
+    /// Дата
+    /// </summary>
+    public DateTimeOffset? SomeDate {get;set;}=default;
+
+    /// <summary>
+    /// Статус
+    /// </summary>
+    public TemplateStatus? Status {get;set;}=default;
+
+    /// <summary>
+    /// Рейтинг
+    /// </summary>
+    public int? Rating {get;set;}=default;
+}
