@@ -26,6 +26,9 @@ public class DataCompareAttributeTests
         return results.Select(result => result.ErrorMessage);
     }
 
+    /// <summary>
+    /// From позже To: отклоняется с ErrorMessage каждого свойства
+    /// </summary>
     [Fact]
     public void FromLaterThanTo_IsRejectedWithEachPropertysMessage()
     {
@@ -33,6 +36,9 @@ public class DataCompareAttributeTests
             Assert.Equal(["From date must be earlier than end date.", "To date must be later than start date."], Errors(request));
     }
 
+    /// <summary>
+    /// From раньше To или одно из них не задано: проходит
+    /// </summary>
     [Fact]
     public void FromEarlierThanTo_OrEitherMissing_Passes()
     {

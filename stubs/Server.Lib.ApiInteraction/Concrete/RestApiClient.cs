@@ -67,8 +67,19 @@ public class RestApiClient : IHttpApiClient
     /// </summary>
     private class Problem
     {
+        /// <summary>
+        /// Имя значения ошибки
+        /// </summary>
         public string? Title { get; set; } = default;
+
+        /// <summary>
+        /// Сообщение сервиса
+        /// </summary>
         public string? Detail { get; set; } = default;
+
+        /// <summary>
+        /// Сообщения проверки по свойствам
+        /// </summary>
         public Dictionary<string, string[]>? Errors { get; set; } = default;
     }
 }
