@@ -58,7 +58,7 @@ public class RestApiClient : IHttpApiClient
             var errors = problem.Errors?.Values.SelectMany(messages => messages).ToArray() ?? [];
             TFail? fail = Enum.TryParse<TFail>(problem.Title, out var value) ? value : null;
             var text = errors.Length > 0 ? string.Join(" ", errors) : problem.Detail ?? problem.Title ?? response.ReasonPhrase;
-            throw new ApiRequestException<TFail>(response.StatusCode, fail, text, errors);
+            throw new ApiRequestException<TFail>(fail, text, errors);
         }
     }
 

@@ -1,7 +1,6 @@
 // Заглушка библиотеки производителя Server.Lib.ApiInteraction (её не раздаёт ни один реестр): только то, что вызывает SDK.
 using System;
 using System.Collections.Generic;
-using System.Net;
 
 namespace Server.Lib.ApiInteraction.Models;
 
@@ -11,19 +10,13 @@ namespace Server.Lib.ApiInteraction.Models;
 public class ApiRequestException<TFail> : Exception where TFail : struct, Enum
 {
     /// <summary>
-    /// Исключение с кодом ответа, значением ошибки и сообщением сервиса
+    /// Исключение со значением ошибки и сообщением сервиса
     /// </summary>
-    public ApiRequestException(HttpStatusCode statusCode, TFail? fail, string message, IReadOnlyList<string> errors) : base(message)
+    public ApiRequestException(TFail? fail, string message, IReadOnlyList<string> errors) : base(message)
     {
-        StatusCode = statusCode;
         Fail = fail;
         Errors = errors;
     }
-
-    /// <summary>
-    /// Код ответа
-    /// </summary>
-    public HttpStatusCode StatusCode { get; }
 
     /// <summary>
     /// Значение ошибки, названное сервисом; null, если сервис не назвал его (например, запрос не прошёл проверку)
