@@ -23,25 +23,25 @@ public class DataCompareAttribute : ValidationAttribute {
         ComparisonOperator = comparisonOperator;
     }
 
-    protected override ValidationResult IsValid(object value1, ValidationContext validationContext) {
-        if (value1 == null) return ValidationResult.Success;
+    protected override ValidationResult IsValid(object value, ValidationContext validationContext) {
+        if (value == null) return ValidationResult.Success;
 
-        var value2 = validationContext.ObjectType
+        var compareToValue = validationContext.ObjectType
             .GetProperty(CompareToFieldName)?.GetValue(validationContext.ObjectInstance, null);
-        if (value2 == null) return ValidationResult.Success;
+        if (compareToValue == null) return ValidationResult.Success;
 
-        if (value1.GetType() == typeof(DateTimeOffset)) {
-            var value_1 = (DateTimeOffset)value1;
-            var value_2 = (DateTimeOffset)value2;
+        if (value.GetType() == typeof(DateTimeOffset)) {
+            var date = (DateTimeOffset)value;
+            var compareToDate = (DateTimeOffset)compareToValue;
 
             switch (ComparisonOperator) {
                 case ValueComparison.IsLessThan:
-                    if (value_1 < value_2) {
+                    if (date < compareToDate) {
                         return ValidationResult.Success;
                     } return new ValidationResult(ErrorMessage);
 
                 case ValueComparison.IsGreaterThan:
-                    if (value_1 > value_2) {
+                    if (date > compareToDate) {
                         return ValidationResult.Success;
                     } return new ValidationResult(ErrorMessage);
             }
