@@ -15,7 +15,7 @@ var container = new RequestContainer();
 var date = new DateTimeOffset(2026, 12, 1, 0, 0, 0, TimeSpan.Zero);
 void Print(string job, object result) => Console.WriteLine($"{job}: {JsonSerializer.Serialize(result)}");
 
-Console.WriteLine("1. Customer templates");
+Console.WriteLine("Customer templates");
 var customer = new Customer.TemplateClient(host, container);
 var created = await customer.Create(new TemplateCreateRequest { UserId = 1, Name = "Scalping", Description = "Short trades", SomeDate = date, Status = TemplateStatus.Good });
 Print("Create", created);
@@ -26,7 +26,7 @@ Print("Patch", await customer.Patch(new TemplatePatchRequest { Id = created.Id, 
 await customer.Update(new TemplateUpdateRequest { Id = created.Id, UserId = 1, Name = "Swing", Description = "Long trades", SomeDate = date, Status = TemplateStatus.SomeElse });
 Print("Update, then Get", await customer.Get(new TemplateByUserRequest { Id = created.Id, UserId = 1 }));
 
-Console.WriteLine("2. Manager templates");
+Console.WriteLine("Manager templates");
 var manager = new Manager.TemplateClient(host, container);
 var managed = await manager.Create(new ManagerRequests.TemplateCreateRequest { ManagerId = 7, UserId = 2, Name = "Grid", Description = "Grid bot", SomeDate = date, Status = TemplateStatus.Good, Rating = 3 });
 Print("Create", managed);
@@ -37,18 +37,18 @@ Print("Patch", await manager.Patch(new ManagerRequests.TemplatePatchRequest { Ma
 await manager.Update(new ManagerRequests.TemplateUpdateRequest { ManagerId = 7, Id = managed.Id, Name = "Grid v2", Description = "Grid bot", SomeDate = date, Status = TemplateStatus.Good, Rating = 4 });
 Print("Update, then Get", await manager.Get(new ManagerRequests.TemplateByIdRequest { Id = managed.Id }));
 
-Console.WriteLine("3. Inner read of a template");
+Console.WriteLine("Inner read of a template");
 Print("GetSomeSecretData", await new Inner.TemplateClient(host, container).GetSomeSecretData(new ManagerRequests.TemplateByIdRequest { Id = created.Id }));
 
-Console.WriteLine("4. Version data");
+Console.WriteLine("Version data");
 Print("GetVersionData", await new Inner.VersionClient(host, container).GetVersionData());
 
-Console.WriteLine("5. Klines");
+Console.WriteLine("Klines");
 var klines = new Customer.KlinesClient(host, container);
 Print("BTCUSDT before 00:02", await klines.GetListAsync(new KlinesRequest { Symbol = "BTCUSDT", To = new DateTime(2026, 12, 1, 0, 2, 0, DateTimeKind.Utc) }));
 Print("UNKNOWN", await klines.GetListAsync(new KlinesRequest { Symbol = "UNKNOWN" }));
 
-Console.WriteLine("6. Request rules");
+Console.WriteLine("Request rules");
 try
 {
     await customer.Filter(new TemplateFilterByFieldsRequest { UserId = 1, From = date.AddDays(1), To = date });

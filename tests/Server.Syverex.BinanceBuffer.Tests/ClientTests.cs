@@ -49,7 +49,7 @@ public class ClientTests : IClassFixture<ServiceFixture>
     }
 
     /// <summary>
-    /// Задача 1: клиент работает только со своими шаблонами
+    /// Клиент работает только со своими шаблонами
     /// </summary>
     [Fact]
     public async Task Customer_WorksOnItsOwnTemplatesOnly()
@@ -79,7 +79,7 @@ public class ClientTests : IClassFixture<ServiceFixture>
     }
 
     /// <summary>
-    /// Задача 2: менеджер работает с шаблонами всех пользователей по Id
+    /// Менеджер работает с шаблонами всех пользователей по Id
     /// </summary>
     [Fact]
     public async Task Manager_WorksOnEveryUsersTemplatesById()
@@ -108,7 +108,7 @@ public class ClientTests : IClassFixture<ServiceFixture>
     }
 
     /// <summary>
-    /// Задача 3: внутреннее чтение шаблона любого пользователя
+    /// Внутреннее чтение шаблона любого пользователя
     /// </summary>
     [Fact]
     public async Task Inner_ReadsAnyUsersTemplate()
@@ -119,7 +119,7 @@ public class ClientTests : IClassFixture<ServiceFixture>
     }
 
     /// <summary>
-    /// Задача 4: данные версии - BinanceSettings сервиса
+    /// Данные версии - BinanceSettings сервиса
     /// </summary>
     [Fact]
     public async Task Version_IsTheServicesBinanceSettings()
@@ -130,7 +130,7 @@ public class ClientTests : IClassFixture<ServiceFixture>
     }
 
     /// <summary>
-    /// Задача 5: свечи одной пары до To, старые первыми, постранично
+    /// Свечи одной пары до To, старые первыми, постранично
     /// </summary>
     [Fact]
     public async Task Klines_OfOneSymbolBeforeTo_OldestFirst_Paged()
@@ -145,7 +145,7 @@ public class ClientTests : IClassFixture<ServiceFixture>
     }
 
     /// <summary>
-    /// Задача 6: запрос, нарушающий DataAnnotations, отклоняется с их сообщениями
+    /// Запрос, нарушающий DataAnnotations, отклоняется с их сообщениями
     /// </summary>
     [Fact]
     public async Task RequestsBreakingDataAnnotations_AreRejectedWithTheirMessages()
